@@ -52,6 +52,8 @@ namespace UnityEngine
 				if (!o.kept)
 					objects.Remove(o);
 			loadedLevel = index;
+			// The new scene's first frame comes after the mouse event that loaded it.
+			mouseDown = mouseUp = false;
 			Console.WriteLine("load level " + index + " " + scenes[index].name);
 			building = true;
 			try { scenes[index].build(); }
@@ -95,8 +97,8 @@ namespace UnityEngine
 		{
 			Input.mousePosition = new Vector3(x, y, 0);
 			pressed = Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out RaycastHit hit) ? hit.transform.gameObject : null;
-			pressed?.SendMessage("OnMouseDown");
 			mouseDown = true;
+			pressed?.SendMessage("OnMouseDown");
 			Frame();
 		}
 
@@ -105,9 +107,9 @@ namespace UnityEngine
 		{
 			GameObject released = pressed;
 			pressed = null;
+			mouseUp = true;
 			if (released != null && objects.Contains(released))
 				released.SendMessage("OnMouseUp");
-			mouseUp = true;
 			Frame();
 		}
 
