@@ -86,7 +86,7 @@ public class ClickButtons : MonoBehaviour {
                     Screens[0].SetActive(false);
                     Screens[1].SetActive(true);
                 }
-                else if (hit.transform.gameObject.name == "help")
+                else if (hit.transform.gameObject.name == "Help")
                 {
                     Screens[0].SetActive(false);
                     Screens[2].SetActive(true);

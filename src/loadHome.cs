@@ -19,8 +19,9 @@ public class loadHome : MonoBehaviour {
 		void OnMouseDown(){
 
 			this.transform.localScale = new Vector3 (this.transform.localScale.x - 0.02f, this.transform.localScale.y - 0.02f, this.transform.localScale.z);
-			// Time is restored on the press, before the release loads home, so leaving a paused
-			// game does not carry timeScale 0 into the menu.
+			// Time and audio are restored on the press, before the release loads home, so leaving a
+			// paused game does not carry timeScale 0 or silence into the menu.
+			AudioListener.pause = false;
 			Time.timeScale = 1;
 
 			// Counts home presses. A missing key reads as 0, so the first press stores 1.

@@ -15,11 +15,12 @@ public class resumeScript : MonoBehaviour {
 		this.transform.localScale = new Vector3 (this.transform.localScale.x - 0.02f, this.transform.localScale.y - 0.02f, this.transform.localScale.z);
 	}
 	/// <summary>
-	/// This handler restores only timeScale. Resume() also clears AudioListener.pause.
+	/// Like Resume(), this restores both timeScale and AudioListener.pause.
 	/// </summary>
 	void OnMouseUp(){
 		this.transform.localScale = new Vector3 (this.transform.localScale.x + 0.02f, this.transform.localScale.y + 0.02f, this.transform.localScale.z);
 		pausePop.SetActive(false);
+		AudioListener.pause = false;
 		Time.timeScale = 1;
 	}
 	public void Resume()

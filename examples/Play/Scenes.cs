@@ -117,6 +117,7 @@ public static class Scenes
 		Common();
 		GameObject manager = Obj("_RaceManager");
 		manager.AddComponent<Race_Manager>();
+		manager.AddComponent<myRaceGUINew>();
 		Obj("CarSelector").AddComponent<SelectCar>().playerCar = Enumerable.Range(1, 5).Select(i => Obj("Racer" + i, null, false)).ToArray();
 		GameObject speed = Obj("speed");
 		speed.AddComponent<GUIText>();

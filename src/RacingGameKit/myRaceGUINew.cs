@@ -4,14 +4,10 @@ using UnityEngine.SceneManagement;
 
 namespace RacingGameKit
 {
-    /// <summary>
-    /// These attributes sit on a class that does not derive from MonoBehaviour, so it cannot be
-    /// added as a component.
-    /// </summary>
     [AddComponentMenu("Racing Game Kit/UI/Race UI")]
     [RequireComponent (typeof(Race_Manager))]
 	[SmartAssembly.Attributes.DoNotObfuscate]
-	public class myRaceGUINew {
+	public class myRaceGUINew : MonoBehaviour {
 		
 		//Boolean to show the wrong way window
 		bool ShowWrongWayWindow {get; set;}
