@@ -10,10 +10,10 @@ namespace UnityEngine
 	{
 		public string name { get; set; }
 
+		// Destroys a game object and its children (what Fader destroys).
 		public static void Destroy(Object obj)
 		{
-			GameObject go = obj is Component c ? c.gameObject : obj as GameObject;
-			Engine.Remove(go);
+			Engine.Remove((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
