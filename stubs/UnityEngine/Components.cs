@@ -9,10 +9,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				foreach (GameObject o in Engine.objects)
-					if (o.tag == "MainCamera" && o.activeInHierarchy && o.GetComponent<Camera>() != null)
-						return o.GetComponent<Camera>();
-				return null;
+				GameObject o = Engine.objects.Find(g => g.tag == "MainCamera" && g.activeInHierarchy && g.GetComponent<Camera>() != null);
+				return o?.GetComponent<Camera>();
 			}
 		}
 

@@ -48,9 +48,7 @@ namespace UnityEngine
 		// Destroys the scene's objects but those kept by DontDestroyOnLoad, then builds the scene.
 		internal static void Load(int index)
 		{
-			foreach (GameObject o in objects.ToArray())
-				if (!o.kept)
-					objects.Remove(o);
+			objects.RemoveAll(o => !o.kept);
 			loadedLevel = index;
 			// The new scene's first frame comes after the mouse event that loaded it.
 			mouseDown = mouseUp = false;
