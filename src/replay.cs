@@ -24,10 +24,14 @@ public class replay : MonoBehaviour {
 
 	void OnMouseUp () {
 		transform.localScale = new Vector3 (transform.localScale.x+0.02f, transform.localScale.y+0.02f, transform.localScale.z);
+		AudioListener.pause = false;
+		Time.timeScale = 1;
 		Application.LoadLevel (Application.loadedLevel);
 	}
 
 	public void Replay() {
+		AudioListener.pause = false;
+		Time.timeScale = 1;
 		Application.LoadLevel (Application.loadedLevel);
 	}
 

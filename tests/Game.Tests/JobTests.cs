@@ -180,7 +180,9 @@ public class JobTests : GameTest
 	{
 		Race();
 		Assert.Contains("load level 1 Race", Run("click Pause", "click Replay"));
+		Assert.False(AudioListener.pause || Time.timeScale == 0);
 		Assert.Contains("load level 1 Race", Run("click Pause", "call Replay Replay"));
+		Assert.False(AudioListener.pause || Time.timeScale == 0);
 	}
 
 	[Fact]
