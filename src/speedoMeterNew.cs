@@ -34,7 +34,7 @@ class speedoMeterNew : MonoBehaviour {
 		if( RGKEngine != null )
 		{	
 			// Update the internal display values
-			int MPH_SPEED = ( int )( RGKEngine.SpeedAsKM ); // Speed in km/h
+			int kmhSpeed = ( int )( RGKEngine.SpeedAsKM ); // Speed in km/h
 			// Update the text font size based on the screen width
 			
 			width = Screen.width; // Work out the current width of the viewable area
@@ -44,7 +44,7 @@ class speedoMeterNew : MonoBehaviour {
 			
 			// The escaped backslash prints a single backslash, as in 50\KM; the speed was
 			// truncated to a whole number, not rounded.
-			speed.GetComponent<GUIText>().text = MPH_SPEED.ToString() + "\\KM"; // Display game text in the format 50\KM
+			speed.GetComponent<GUIText>().text = kmhSpeed.ToString() + "\\KM"; // Display game text in the format 50\KM
 		}
 	}
 }
