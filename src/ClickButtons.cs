@@ -14,7 +14,7 @@ public class ClickButtons : MonoBehaviour {
     public GameObject[] Screens=new GameObject[4];
     // Use this for initialization
     void Start () {
-        false_the_things();
+        ShowFirstScreen();
         // Each time this menu starts, the saved car is reset to 1, so the arrow scripts always
         // step from the first car.
         PlayerPrefs.SetInt("car", 1);
@@ -28,7 +28,7 @@ public class ClickButtons : MonoBehaviour {
     /// <summary>
     /// Shows screen 0 and hides screen 1. Any other entries in Screens keep their scene state.
     /// </summary>
-    void false_the_things()
+    void ShowFirstScreen()
     {
         Screens[0].SetActive(true);
         Screens[1].SetActive(false);

@@ -14,7 +14,7 @@ public class ClickButtonsSecond : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        false_the_things();
+        ShowFirstScreen();
         // The saved car is reset to 1 on every start of this menu.
         PlayerPrefs.SetInt("car", 1);
     }
@@ -25,7 +25,7 @@ public class ClickButtonsSecond : MonoBehaviour {
 
     }
 
-    void false_the_things()
+    void ShowFirstScreen()
     {
         Screens[0].SetActive(true);
         Screens[1].SetActive(false);
